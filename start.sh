@@ -9,7 +9,7 @@ pg_ctlcluster 15 main status >/dev/null || pg_ctlcluster 15 main start
 as_postgres() { runuser -u postgres -- psql -tAc "$1"; }
 [ "$(as_postgres "SELECT 1 FROM pg_roles WHERE rolname = 'pharmacy'")" ] || as_postgres "CREATE ROLE pharmacy LOGIN PASSWORD 'pharmacy'"
 [ "$(as_postgres "SELECT 1 FROM pg_database WHERE datname = 'PharmacyDB'")" ] || as_postgres 'CREATE DATABASE "PharmacyDB" OWNER pharmacy'
-PGPASSWORD=pharmacy psql -q -h 127.0.0.1 -U pharmacy -d PharmacyDB -f src/PharmacyDB.sql
+PGOPTIONS=--client-min-messages=warning PGPASSWORD=pharmacy psql -q -h 127.0.0.1 -U pharmacy -d PharmacyDB -f src/PharmacyDB.sql
 
 pkill -f fastcgi-mono-server4 || true
 nohup fastcgi-mono-server4 /applications=/:"$root" /socket=tcp:127.0.0.1:9000 >/tmp/pharmacy-fastcgi.log 2>&1 &
