@@ -34,6 +34,7 @@ namespace WebApplication2
             using (PharmacyDBEntities context = new PharmacyDBEntities())
             {
                 List<Sale> sales = entities.Sales.ToList();
+                GridView1.DataSource = sales;
                 GridView1.DataBind();
             }
         }
@@ -75,9 +76,9 @@ namespace WebApplication2
             entities.AddSale(
                 int.Parse(TextBox2.Text),
                 int.Parse(TextBox3.Text),
-                int.Parse(TextBox5.Text),
+                int.Parse(TextBox4.Text),
                 DateTime.Parse(TextBoxDate.Text),
-                decimal.Parse(TextBox4.Text)
+                decimal.Parse(TextBox5.Text)
             );
             var sales = from x in entities.Sales
                         select new
@@ -89,6 +90,8 @@ namespace WebApplication2
                             x.SaleDate,
                             x.TotalPrice
                         };
+            GridView1.DataSource = sales.ToList();
+            GridView1.DataBind();
             ClearTextBoxes();
 
         }
@@ -100,9 +103,9 @@ namespace WebApplication2
                 int.Parse(TextBox1.Text),
                 int.Parse(TextBox2.Text),
                 int.Parse(TextBox3.Text),
-                int.Parse(TextBox5.Text),
+                int.Parse(TextBox4.Text),
                 DateTime.Parse(TextBoxDate.Text),
-                decimal.Parse(TextBox4.Text)
+                decimal.Parse(TextBox5.Text)
             );
             var sales = from x in entities.Sales
                         select new
@@ -114,6 +117,8 @@ namespace WebApplication2
                             x.SaleDate,
                             x.TotalPrice
                         };
+            GridView1.DataSource = sales.ToList();
+            GridView1.DataBind();
             ClearTextBoxes();
         }
 
@@ -130,6 +135,8 @@ namespace WebApplication2
                             x.SaleDate,
                             x.TotalPrice
                         };
+            GridView1.DataSource = sales.ToList();
+            GridView1.DataBind();
             ClearTextBoxes();
 
         }
