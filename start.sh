@@ -11,7 +11,7 @@ as_postgres() { runuser -u postgres -- psql -tAc "$1"; }
 [ "$(as_postgres "SELECT 1 FROM pg_database WHERE datname = 'PharmacyDB'")" ] || as_postgres 'CREATE DATABASE "PharmacyDB" OWNER pharmacy'
 PGOPTIONS=--client-min-messages=warning PGPASSWORD=pharmacy psql -q -h 127.0.0.1 -U pharmacy -d PharmacyDB -f src/PharmacyDB.sql
 
-pkill -f fastcgi-mono-server4 || true
+while pkill -f fastcgi-mono-server4; do sleep 1; done
 nohup fastcgi-mono-server4 /applications=/:"$root" /socket=tcp:127.0.0.1:9000 >/tmp/pharmacy-fastcgi.log 2>&1 &
 cat >/tmp/pharmacy-nginx.conf <<CONF
 pid /tmp/pharmacy-nginx.pid;
