@@ -3,9 +3,9 @@ namespace WebApplication2.Tests
     public class MedicinesTests
     {
         private static readonly string[] Form = { "TextBox1", "TextBox2", "TextBox3", "TextBox4", "TextBox5", "TextBoxDate" };
-        private readonly string name = "Medicine " + Guid.NewGuid().ToString("N");
+        internal readonly string name = "Medicine " + Guid.NewGuid().ToString("N");
 
-        private async Task<WebPage> Add()
+        internal async Task<WebPage> Add()
         {
             var page = await WebPage.Open("Medicines.aspx");
             return await page.Click("Button1", ("TextBox2", name), ("TextBox3", "Acme Pharma"), ("TextBox4", "4.75"), ("TextBox5", "120"), ("TextBoxDate", "2027-06-30"));

@@ -84,13 +84,12 @@ namespace WebApplication2.Tests
         [Fact]
         public async Task ReportListsEachSaleWithItsMedicineNameOrNoneWhenTheMedicineIsGone()
         {
-            var name = "Medicine " + Guid.NewGuid().ToString("N");
-            var medicines = await (await WebPage.Open("Medicines.aspx")).Click("Button1", ("TextBox2", name), ("TextBox3", "Acme Pharma"), ("TextBox4", "4.75"), ("TextBox5", "120"), ("TextBoxDate", "2027-06-30"));
-            var sale = await Add(medicines.Row(name)[0]);
+            var medicine = new MedicinesTests();
+            var sale = await Add((await medicine.Add()).Row(medicine.name)[0]);
             var orphan = await new SalesTests().Add("0");
 
             var report = await WebPage.Open("WebForm2.aspx");
-            Assert.Equal(new[] { sale[0], sale[4], name, "2", "9.50" }, report.Row(sale[0]));
+            Assert.Equal(new[] { sale[0], sale[4], medicine.name, "2", "9.50" }, report.Row(sale[0]));
             Assert.Equal("\u00a0", report.Row(orphan[0])[2]);
         }
 
