@@ -50,6 +50,15 @@ namespace WebApplication2.Tests
         }
 
         [Fact]
+        public async Task AddUpdateAndDeleteChangeNothingWhenANumberOrDateDoesNotRead()
+        {
+            var page = await Search();
+            Assert.Equal(name, (await page.Click("Button1", ("TextBox5", "many"))).Value("TextBox2"));
+            Assert.Equal("4.75", (await page.Click("Button2", ("TextBox4", "9.99"), ("TextBoxDate", "someday"))).Row(name)[3]);
+            Assert.NotNull((await page.Click("Button3", ("TextBox1", ""))).Row(name));
+        }
+
+        [Fact]
         public async Task UpdateAfterSearchShowsTheNewPrice()
         {
             var page = await (await Search()).Click("Button2", ("TextBox4", "9.99"));

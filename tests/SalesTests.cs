@@ -49,6 +49,9 @@ namespace WebApplication2.Tests
             var byId = await page.Click("Button4", ("TextBox7", id));
             Assert.True(byId.Value("TextBox1") == id || byId.Value("TextBoxDate").Contains(id));
 
+            var typed = await page.Click("Button4", ("TextBox7", date.ToString("yyyy-MM-dd")));
+            Assert.Equal(id, typed.Value("TextBox1"));
+
             var queried = await (await WebPage.Open("Sales.aspx")).Click(null, ("query", page.Value("TextBoxDate")));
             Assert.Equal(id, queried.Value("TextBox1"));
 
@@ -57,6 +60,15 @@ namespace WebApplication2.Tests
 
             var none = await page.Click("Button4", ("TextBox7", "no such sale"));
             Assert.All(Form, box => Assert.Empty(none.Value(box)));
+        }
+
+        [Fact]
+        public async Task AddUpdateAndDeleteChangeNothingWhenANumberOrDateDoesNotRead()
+        {
+            var page = await Search();
+            Assert.Equal("two", (await page.Click("Button1", ("TextBox4", "two"))).Value("TextBox4"));
+            Assert.Equal("9.50", (await page.Click("Button2", ("TextBox5", ""))).Row(customer)[5]);
+            Assert.NotNull((await page.Click("Button3", ("TextBox1", "x"))).Row(customer));
         }
 
         [Fact]
@@ -101,6 +113,9 @@ namespace WebApplication2.Tests
 
             var byId = await report.Click("Button4", ("TextBoxDate", sale[0]));
             Assert.True(byId.Value("TextBoxDate") == sale[4] || byId.Value("TextBoxDate").Contains(sale[0]));
+
+            var typed = await report.Click("Button4", ("TextBoxDate", date.ToString("yyyy-MM-dd")));
+            Assert.Equal(sale[4], typed.Value("TextBoxDate"));
 
             var queried = await report.Click(null, ("query", sale[4].Split(' ')[0]));
             Assert.Equal(sale[4], queried.Value("TextBoxDate"));

@@ -64,7 +64,15 @@ namespace WebApplication2
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            entities.AddMedicine(TextBox2.Text, TextBox3.Text, decimal.Parse(TextBox4.Text), int.Parse(TextBox5.Text), DateTime.Parse(TextBoxDate.Text));
+            try
+            {
+                entities.AddMedicine(TextBox2.Text, TextBox3.Text, decimal.Parse(TextBox4.Text), int.Parse(TextBox5.Text), DateTime.Parse(TextBoxDate.Text));
+            }
+            catch (FormatException)
+            {
+                Response.Write("Each ID, quantity and price must be a number and each date a date.");
+                return;
+            }
             entities.SaveChanges();
 
             GridView1.DataSource = entities.Medicines.Select(x => new { x.MedicineID, x.MedicineName, x.Manufacturer, x.Price, x.QuantityInStock, x.ExpiryDate }).ToList();
@@ -73,7 +81,15 @@ namespace WebApplication2
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            entities.UpdateMedicine(int.Parse(TextBox1.Text), TextBox2.Text, TextBox3.Text, decimal.Parse(TextBox4.Text), int.Parse(TextBox5.Text), DateTime.Parse(TextBoxDate.Text));
+            try
+            {
+                entities.UpdateMedicine(int.Parse(TextBox1.Text), TextBox2.Text, TextBox3.Text, decimal.Parse(TextBox4.Text), int.Parse(TextBox5.Text), DateTime.Parse(TextBoxDate.Text));
+            }
+            catch (FormatException)
+            {
+                Response.Write("Each ID, quantity and price must be a number and each date a date.");
+                return;
+            }
 
             GridView1.DataSource = entities.Medicines.Select(x => new { x.MedicineID, x.MedicineName, x.Manufacturer, x.Price, x.QuantityInStock, x.ExpiryDate }).ToList();
             GridView1.DataBind();
@@ -81,7 +97,15 @@ namespace WebApplication2
 
         protected void Button3_Click(object sender, EventArgs e)
         {
-            entities.DeleteMedicine(int.Parse(TextBox1.Text));
+            try
+            {
+                entities.DeleteMedicine(int.Parse(TextBox1.Text));
+            }
+            catch (FormatException)
+            {
+                Response.Write("Each ID, quantity and price must be a number and each date a date.");
+                return;
+            }
 
             GridView1.DataSource = entities.Medicines.Select(x => new { x.MedicineID, x.MedicineName, x.Manufacturer, x.Price, x.QuantityInStock, x.ExpiryDate }).ToList();
             GridView1.DataBind();

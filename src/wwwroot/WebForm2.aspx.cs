@@ -34,7 +34,7 @@ namespace WebApplication2
         {
             var saleViw = entities.SalesViews.FirstOrDefault(c =>
                         c.SaleID.ToString().Contains(query) ||  // Convert SaleID to string
-                        (c.SaleDate.HasValue && c.SaleDate.Value.ToString().Contains(query)));
+                        (c.SaleDate.HasValue && (c.SaleDate.Value.ToString().Contains(query) || (DateTime.TryParse(query, out var date) && c.SaleDate.Value == date.Date))));
 
 
 

@@ -43,7 +43,7 @@ namespace WebApplication2
         {
             var sale = entities.Sales.FirstOrDefault(c =>
                         c.SaleID.ToString().Contains(query) ||
-                        (c.SaleDate.HasValue && c.SaleDate.Value.ToString().Contains(query)));
+                        (c.SaleDate.HasValue && (c.SaleDate.Value.ToString().Contains(query) || (DateTime.TryParse(query, out var date) && c.SaleDate.Value == date.Date))));
 
             if (sale != null)
             {
@@ -73,13 +73,21 @@ namespace WebApplication2
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            entities.AddSale(
-                int.Parse(TextBox2.Text),
-                int.Parse(TextBox3.Text),
-                int.Parse(TextBox4.Text),
-                DateTime.Parse(TextBoxDate.Text),
-                decimal.Parse(TextBox5.Text)
-            );
+            try
+            {
+                entities.AddSale(
+                    int.Parse(TextBox2.Text),
+                    int.Parse(TextBox3.Text),
+                    int.Parse(TextBox4.Text),
+                    DateTime.Parse(TextBoxDate.Text),
+                    decimal.Parse(TextBox5.Text)
+                );
+            }
+            catch (FormatException)
+            {
+                Response.Write("Each ID, quantity and price must be a number and each date a date.");
+                return;
+            }
             var sales = from x in entities.Sales
                         select new
                         {
@@ -99,14 +107,22 @@ namespace WebApplication2
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            entities.UpdateSale(
-                int.Parse(TextBox1.Text),
-                int.Parse(TextBox2.Text),
-                int.Parse(TextBox3.Text),
-                int.Parse(TextBox4.Text),
-                DateTime.Parse(TextBoxDate.Text),
-                decimal.Parse(TextBox5.Text)
-            );
+            try
+            {
+                entities.UpdateSale(
+                    int.Parse(TextBox1.Text),
+                    int.Parse(TextBox2.Text),
+                    int.Parse(TextBox3.Text),
+                    int.Parse(TextBox4.Text),
+                    DateTime.Parse(TextBoxDate.Text),
+                    decimal.Parse(TextBox5.Text)
+                );
+            }
+            catch (FormatException)
+            {
+                Response.Write("Each ID, quantity and price must be a number and each date a date.");
+                return;
+            }
             var sales = from x in entities.Sales
                         select new
                         {
@@ -124,7 +140,15 @@ namespace WebApplication2
 
         protected void Button3_Click(object sender, EventArgs e)
         {
-            entities.DeleteSale(int.Parse(TextBox1.Text));
+            try
+            {
+                entities.DeleteSale(int.Parse(TextBox1.Text));
+            }
+            catch (FormatException)
+            {
+                Response.Write("Each ID, quantity and price must be a number and each date a date.");
+                return;
+            }
             var sales = from x in entities.Sales
                         select new
                         {
