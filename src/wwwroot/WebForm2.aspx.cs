@@ -32,9 +32,10 @@ namespace WebApplication2
 
         private void Search(string query)
         {
+            var isDate = DateTime.TryParse(query, out var date);
             var saleViw = entities.SalesViews.FirstOrDefault(c =>
                         c.SaleID.ToString().Contains(query) ||  // Convert SaleID to string
-                        (c.SaleDate.HasValue && (c.SaleDate.Value.ToString().Contains(query) || (DateTime.TryParse(query, out var date) && c.SaleDate.Value == date.Date))));
+                        (c.SaleDate.HasValue && (c.SaleDate.Value.ToString().Contains(query) || (isDate && c.SaleDate.Value == date.Date))));
 
 
 

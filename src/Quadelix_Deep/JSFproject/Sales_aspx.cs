@@ -41,9 +41,10 @@ namespace WebApplication2
 
         private void SearchSales(string query)
         {
+            var isDate = DateTime.TryParse(query, out var date);
             var sale = entities.Sales.FirstOrDefault(c =>
                         c.SaleID.ToString().Contains(query) ||
-                        (c.SaleDate.HasValue && (c.SaleDate.Value.ToString().Contains(query) || (DateTime.TryParse(query, out var date) && c.SaleDate.Value == date.Date))));
+                        (c.SaleDate.HasValue && (c.SaleDate.Value.ToString().Contains(query) || (isDate && c.SaleDate.Value == date.Date))));
 
             if (sale != null)
             {
