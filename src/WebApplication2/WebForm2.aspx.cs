@@ -33,16 +33,16 @@ namespace WebApplication2
         private void Search(string query)
         {
             var isDate = DateTime.TryParse(query, out var date);
-            var saleViw = entities.SalesViews.FirstOrDefault(c =>
+            var saleView = entities.SalesViews.FirstOrDefault(c =>
                         c.SaleID.ToString().Contains(query) ||  // Convert SaleID to string
                         (c.SaleDate.HasValue && (c.SaleDate.Value.ToString().Contains(query) || (isDate && c.SaleDate.Value == date.Date))));
 
 
 
-            if (saleViw != null)
+            if (saleView != null)
             {
 
-                TextBoxDate.Text = saleViw.SaleDate.ToString();
+                TextBoxDate.Text = saleView.SaleDate.ToString();
             }
             else
             {
