@@ -55,11 +55,8 @@ namespace WebApplication2
 
         private void BindGrid()
         {
-            using (var context = new PharmacyDBEntities())
-            {
-                GridView1.DataSource = entities.Medicines.ToList();
-                GridView1.DataBind();
-            }
+            GridView1.DataSource = entities.Medicines.ToList();
+            GridView1.DataBind();
         }
 
         protected void Button1_Click(object sender, EventArgs e)

@@ -31,12 +31,8 @@ namespace WebApplication2
 
         private void BindGrid()
         {
-            using (PharmacyDBEntities context = new PharmacyDBEntities())
-            {
-                List<Sale> sales = entities.Sales.ToList();
-                GridView1.DataSource = sales;
-                GridView1.DataBind();
-            }
+            GridView1.DataSource = entities.Sales.ToList();
+            GridView1.DataBind();
         }
 
         private void SearchSales(string query)
